@@ -1,0 +1,2 @@
+// The scripts share static fields, so the tests run one at a time.
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
