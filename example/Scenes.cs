@@ -16,6 +16,21 @@ public static class Scenes
 	static Dictionary<string, Texture> textures;
 	static int places;
 
+	/// <summary>Fields whose names don't name the object that they point at, and that object.</summary>
+	static readonly Dictionary<string, string> alias = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase)
+	{
+		{ "GUImainMenu", "GUImenu" }, { "GUIsettingsMenu", "GUISettings" }, { "GUI_settings", "GUISettings" },
+		{ "car", "volga" }, { "carPRM", "volga" }, { "volgaRigidbody", "volga" }, { "volgaaa", "volga" },
+		{ "driverPos", "DriverFrontPos" }, { "scriptMobileInput", "Script_Mobile_Input" },
+		{ "pedalGaza", "guiPedalGaza" }, { "pedalNazad", "guiPedalNazad" },
+		{ "GUIpedalPravo", "pedalPravo" }, { "GUIpedalLevo", "pedalLevo" },
+		{ "SvithRestartLevel", "SvithRestartLevel_1" }, { "RestartLevelSwith1", "SvithRestartLevel_1" },
+		{ "swithLoadNewLevel", "SwithLoadLevel" },
+		{ "myPribornayaPanel", "pribonaiaPanel" }, { "myFari", "fari" }, { "faraVolgi", "fari" },
+		{ "MatStenaPodval", "stenaVpodvale" }, { "TexturestenaPodval", "texturaStenaVpodvale" },
+		{ "guiTheendTexture_RU", "guiTheend_RU" }, { "guiTheendTexture_EN", "guiTheend_EN" },
+	};
+
 	public static void Build(int level)
 	{
 		Console.WriteLine("level " + level);
@@ -23,6 +38,7 @@ public static class Scenes
 		textures = new Dictionary<string, Texture>(StringComparer.OrdinalIgnoreCase);
 		places = 0;
 		if (level == 0) MainMenu();
+		else Level(level);
 		Wire();
 	}
 
@@ -34,17 +50,70 @@ public static class Scenes
 		Gui("ContinueOff", "NewGameOff", "ExitOff", "SettingsOff", "strelkiPovorotOff", "exitSettingsOff", "GUIlanguageOffRu");
 		Add<Preload>("Preload");
 		Add<Menu>("GUImenu");
-		Menu_settings settings = Add<Menu_settings>("GUISettings");
-		settings.GUI_settings = Obj("GUISettings");
-		settings.GUI_menu = Obj("GUImenu");
-		Android_buttin_escape_menu escape = Add<Android_buttin_escape_menu>("Android_buttin_escape_menu");
-		escape.GUImainMenu = Obj("GUImenu");
-		escape.GUIsettingsMenu = Obj("GUISettings");
+		Add<Menu_settings>("GUISettings").GUI_menu = Obj("GUImenu");
+		Add<Android_buttin_escape_menu>("Android_buttin_escape_menu");
 		Add<Script_swith_language_menu>("Script_swith_language_menu");
 		GoogleMobileAdsScriptMenu ads = Add<GoogleMobileAdsScriptMenu>("GoogleMobileAdsScriptMenu");
 		ads.SwithLoadLevel = Obj("SwithLoadLevel_1");
 		ads.LoadLevelName = 1;
 		Add<GoogleMobileAdsScriptMenuContinue>("GoogleMobileAdsScriptMenuContinue");
+	}
+
+	/// <summary>The parts that levels 1 to 3 share, between the level's start script and its own parts.</summary>
+	static void Level(int level)
+	{
+		Obj("Script_start_level" + level).AddComponent(Type.GetType("Script_start_level" + level + ", Game"));
+		GameObject volga = Obj("volga");
+		volga.AddComponent<Rigidbody>();
+		volga.AddComponent<Car_speed>();
+		volga.AddComponent<CarSound>();
+		Add<JDisplaySpeed>("StrelkaSpidometra");
+		Add<JDisplayRPM>("StrelkaTahometra");
+		Add<Speed_Kill_Player>("Speed_Kill_Player");
+		Add<Povorot_golovoi>("Povorot_golovoi");
+		Off("GUIpauseMenu", "GUISettings", "RestartOn", "ExitOn", "ContinueOn", "SettingsOn", "strelkiPovorotOn",
+			"exitSettingsOn", "SvithRestartLevel_1", "GUIavaria", "SwithLoadLevel", "GUI_Loading");
+		Gui("RestartOff", "ExitOff", "ContinueOff", "SettingsOff", "strelkiPovorotOff", "exitSettingsOff", "pedalPravo", "pedalLevo");
+		Add<Android_button_escape>("Android_button_escape");
+		Add<Menu_pause>("GUIpauseMenu");
+		Add<Menu_settings>("GUISettings").GUI_menu = Obj("GUIpauseMenu");
+		Add<GoogleMobileAdsScriptMenuPause>("GoogleMobileAdsScriptMenuPause").loadLevel = level;
+		Add<Swith_Restart_Level>("GUIavaria");
+		Vkl("TriggerAvaria", "GUIavaria");
+		Add<ScriptKnopkiPovorotov>("ScriptKnopkiPovorotov");
+		Add<Script_accelerometer_filter>("Script_accelerometer_filter");
+		Add<Script_swith_language>("Script_swith_language");
+		Add<MobileInput>("Script_Mobile_Input");
+		Add<Autosave>("TriggerAutosave").levelName = level;
+		Add<Load_new_level>("TriggerLoadNewLevel");
+		Add<GoogleMobileAdsScriptMenu>("GoogleMobileAdsScriptMenu").LoadLevelName = level + 1;
+		Add<Autosave_LoadLevel>("Autosave_LoadLevel");
+		if (level == 1) Obuchenie();
+	}
+
+	/// <summary>Scene 1, the tutorial: the engine is started by the battery gauge.</summary>
+	static void Obuchenie()
+	{
+		Off("scriptStrelkaAkbObuchenie", "panelAkbObuchenie", "scriptStartEngineObuchenie", "scriptRestartEngineObuchenie",
+			"DvigatelZapusk", "DvigatelZagloh", "Podskazka");
+		Add<Script_start_obuchenie>("scriptStartObuchenie");
+		Add<Script_strelka_AKB_obuchenie>("scriptStrelkaAkbObuchenie");
+		Add<Script_start_engine_obuchenie>("scriptStartEngineObuchenie");
+		Add<Script_restart_engine_obuchenie>("scriptRestartEngineObuchenie");
+		Add<GUI_strelki_off>("TriggerGUIstrelkiOff");
+		Vkl("TriggerVklObject", "Podskazka");
+		Script_object_autoOFF hint = Add<Script_object_autoOFF>("Podskazka");
+		hint.objectOFF = Obj("Podskazka");
+		hint.sec = 3;
+		Add<Ryka_teni>("RykaTeni");
+	}
+
+	/// <summary>A trigger that turns objectOn on and itself off.</summary>
+	static void Vkl(string trigger, string objectOn)
+	{
+		Trigger_vkl_object t = Add<Trigger_vkl_object>(trigger);
+		t.Trigger = Obj(trigger);
+		t.objectOn = Obj(objectOn);
 	}
 
 	static GameObject Obj(string name) { return Engine.Find(name) ?? new GameObject(name); }
@@ -69,7 +138,7 @@ public static class Scenes
 		foreach (GameObject o in Engine.scene.ToArray())
 			foreach (MonoBehaviour script in o.components.OfType<MonoBehaviour>())
 				foreach (FieldInfo f in script.GetType().GetFields(BindingFlags.Public | BindingFlags.Instance))
-					if (f.GetValue(script) == null) f.SetValue(script, Find(f.FieldType, f.Name));
+					if (f.GetValue(script) == null) f.SetValue(script, Find(f.FieldType, alias.TryGetValue(f.Name, out string a) ? a : f.Name));
 	}
 
 	static object Find(Type type, string name)

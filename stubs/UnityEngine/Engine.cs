@@ -38,6 +38,9 @@ namespace UnityEngine
 		public static void Frame()
 		{
 			Send("FixedUpdate");
+			foreach (GameObject o in scene)
+				if (o.activeSelf && o.rigidbody != null && o.rigidbody.constraints == RigidbodyConstraints.None)
+					o.transform.position = o.transform.position + o.rigidbody.velocity * Time.deltaTime;
 			foreach (GameObject o in inside.ToArray()) Send(o, "OnTriggerStay");
 			Send("Update");
 			foreach (MonoBehaviour m in Scripts())
