@@ -86,9 +86,16 @@ public static class Scenes
 		Add<MobileInput>("Script_Mobile_Input");
 		Add<Autosave>("TriggerAutosave").levelName = level;
 		Add<Load_new_level>("TriggerLoadNewLevel");
-		Add<GoogleMobileAdsScriptMenu>("GoogleMobileAdsScriptMenu").LoadLevelName = level + 1;
+		// The next level is saved before it loads, and its start wipes the car state of this one.
+		Autosave next = Add<Autosave>("TriggerLoadNewLevel");
+		next.levelName = (level + 1) % 4;
+		next.delSave = 1;
+		next.timeAutosave = 0.2f;
+		Add<GoogleMobileAdsScriptMenu>("GoogleMobileAdsScriptMenu").LoadLevelName = (level + 1) % 4;
 		Add<Autosave_LoadLevel>("Autosave_LoadLevel");
 		if (level == 1) Obuchenie();
+		if (level == 2) Himprom();
+		if (level == 3) Vedma();
 	}
 
 	/// <summary>Scene 1, the tutorial: the engine is started by the battery gauge.</summary>
@@ -106,6 +113,67 @@ public static class Scenes
 		hint.objectOFF = Obj("Podskazka");
 		hint.sec = 3;
 		Add<Ryka_teni>("RykaTeni");
+	}
+
+	/// <summary>
+	/// Scene 2, the chemical plant: a trigger in the basement stops the engine, another brings the
+	/// battery gauge; the basement's light, the wind zones, the gate and the door.
+	/// </summary>
+	static void Himprom()
+	{
+		Off("scriptIarkostFari", "ScriptStrelkaAKB", "panelAKB", "scriptIarkostFariVkl", "scriptRestartEngine", "DvigatelZapusk",
+			"DvigatelZagloh", "pribonaiaPanel", "pribornaiaPanelStop", "fari", "ScriptSvetOn", "ScriptSvetOff", "ScriptDver");
+		Obj("myCamera").AddComponent<Camera>();
+		Obj("fari").AddComponent<Light>().range = 40;
+		foreach (string sun in new[] { "SolnceKpp1", "SolnceKpp2", "SolnceKpp3", "SolnceKpp4" })
+			Obj(sun).AddComponent<Light>().intensity = 0.2f;
+		Obj("vorotaHimprom").transform.localPosition = new Vector3(1226.144f, 3.26184f, 142f);
+		Add<Trigger_podval>("TriggerPodval");
+		Vkl("TriggerPodval", "scriptIarkostFari");
+		Add<Script_iarkost_fari>("scriptIarkostFari");
+		Vkl("TriggerAKB", "ScriptStrelkaAKB");
+		Add<StrelkaAKB>("ScriptStrelkaAKB");
+		Add<Script_iarkost_fari_vkl>("scriptIarkostFariVkl");
+		Add<Script_restart_engine>("scriptRestartEngine");
+		Add<Autosave>("triggerAutosavePodvalProiden").levelName = 2;
+		Add<Autosave_podval_proiden>("triggerAutosavePodvalProiden").podvalHimpromProiden = 1;
+		Add<Script_podval_himprom_proiden>("Script_podval_himprom_proiden");
+		Add<Trigger_zaezd_v_podval>("TriggerZaezdVPodval");
+		Add<Trigger_viezd_iz_podvala>("TriggerViezdIzPodvala");
+		Add<Script_svet_on>("ScriptSvetOn");
+		Add<Script_svet_off>("ScriptSvetOff");
+		Trigger_veter_himprom wind = Add<Trigger_veter_himprom>("triggerVeterHimprom");
+		wind.speedAlpha = 1;
+		wind.speedVolume = 0.5f;
+		Trigger_veter_himprom_cex4 cex4 = Add<Trigger_veter_himprom_cex4>("TriggerVeterHimpromCex4");
+		cex4.speedAlpha = 1;
+		cex4.speedVolume = 0.5f;
+		Trigger_veter_himprom_off calm = Add<Trigger_veter_himprom_off>("TriggerVeterHimpromOff");
+		calm.speedAlpha = 1;
+		calm.speedVolume = 0.5f;
+		Trigger_veter_himprom_podval podval = Add<Trigger_veter_himprom_podval>("TriggerVeterHimpromPodval");
+		podval.speedAlpha = 1;
+		podval.speedVolume = 0.5f;
+		Add<Script_veter_pil>("scriptVeterPil");
+		Add<Trigger_vorota_himprom_close>("triggerVorotaHimprom");
+		Vkl("TriggerDver", "ScriptDver");
+		Add<ScriptDver>("ScriptDver");
+		Add<lampa_migaet>("lampa");
+	}
+
+	/// <summary>Scene 3, the witch's house: the slope, the funnel that ends the drive, and the end screen.</summary>
+	static void Vedma()
+	{
+		Off("dereviaNaSklone", "spusk", "audioDverDomVedmi", "guiTheend_RU", "guiTheend_EN", "GUItheEnd");
+		Gui("guiTheend_RU", "guiTheend_EN");
+		Obj("guiTheend_RU").guiTexture.color = Obj("guiTheend_EN").guiTexture.color = new Color(0.5f, 0.5f, 0.5f, 0);
+		Obj("dverDomikVedmi").transform.rotation = Quaternion.Euler(270, 60, 0);
+		Add<Trigger_vedma_tormoz_off>("TriggerVedmaTormozOff");
+		Add<Spusk_on>("TriggerSpusk");
+		Add<Trigger_voronka_stop>("TriggerVoronkaStop");
+		Add<Trigger_the_end>("TriggerTheEnd");
+		Add<Script_clear_autosave>("GUItheEnd");
+		Add<Script_load_level_0>("GUItheEnd");
 	}
 
 	/// <summary>A trigger that turns objectOn on and itself off.</summary>

@@ -159,7 +159,8 @@ public class LevelTests : Play
 		Assert.Equal(2, output.ToString().Split("level 1").Length - 1);
 		Do("enter TriggerLoadNewLevel", "wait 0.46");
 		Assert.True(On("volga"));
-		Do("wait 0.06");
+		Do("wait 0.1");
 		Assert.Equal(2, Application.loadedLevel);
+		Assert.Equal(2, PlayerPrefs.GetInt("level name"));
 	}
 }

@@ -56,8 +56,8 @@ namespace UnityEngine
 				double m12 = 2 * (y * z - w * x), m02 = 2 * (x * z + w * y), m22 = 1 - 2 * (x * x + y * y);
 				double m10 = 2 * (x * y + w * z), m11 = 1 - 2 * (x * x + z * z);
 				double m01 = 2 * (x * y - w * z), m00 = 1 - 2 * (y * y + z * z);
-				double sx = Math.Max(-1, Math.Min(1, -m12));
-				double ex = Math.Asin(sx), ey, ez = 0;
+				double sx = -m12;
+				double ex = Math.Atan2(sx, Math.Sqrt(m02 * m02 + m22 * m22)), ey, ez = 0;
 				if (Math.Abs(sx) > 0.9999) ey = Math.Atan2(sx * m01, m00);
 				else { ey = Math.Atan2(m02, m22); ez = Math.Atan2(m10, m11); }
 				return new Vector3(Degrees(ex), Degrees(ey), Degrees(ez));
