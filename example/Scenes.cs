@@ -142,23 +142,23 @@ public static class Scenes
 		Add<Trigger_viezd_iz_podvala>("TriggerViezdIzPodvala");
 		Add<Script_svet_on>("ScriptSvetOn");
 		Add<Script_svet_off>("ScriptSvetOff");
-		Trigger_veter_himprom wind = Add<Trigger_veter_himprom>("triggerVeterHimprom");
-		wind.speedAlpha = 1;
-		wind.speedVolume = 0.5f;
-		Trigger_veter_himprom_cex4 cex4 = Add<Trigger_veter_himprom_cex4>("TriggerVeterHimpromCex4");
-		cex4.speedAlpha = 1;
-		cex4.speedVolume = 0.5f;
-		Trigger_veter_himprom_off calm = Add<Trigger_veter_himprom_off>("TriggerVeterHimpromOff");
-		calm.speedAlpha = 1;
-		calm.speedVolume = 0.5f;
-		Trigger_veter_himprom_podval podval = Add<Trigger_veter_himprom_podval>("TriggerVeterHimpromPodval");
-		podval.speedAlpha = 1;
-		podval.speedVolume = 0.5f;
+		Wind<Trigger_veter_himprom>("triggerVeterHimprom");
+		Wind<Trigger_veter_himprom_cex4>("TriggerVeterHimpromCex4");
+		Wind<Trigger_veter_himprom_off>("TriggerVeterHimpromOff");
+		Wind<Trigger_veter_himprom_podval>("TriggerVeterHimpromPodval");
 		Add<Script_veter_pil>("scriptVeterPil");
 		Add<Trigger_vorota_himprom_close>("triggerVorotaHimprom");
 		Vkl("TriggerDver", "ScriptDver");
 		Add<ScriptDver>("ScriptDver");
 		Add<lampa_migaet>("lampa");
+	}
+
+	/// <summary>A wind zone's trigger, with the speeds of its fade.</summary>
+	static void Wind<T>(string trigger) where T : Component, new()
+	{
+		T zone = Add<T>(trigger);
+		typeof(T).GetField("speedAlpha").SetValue(zone, 1f);
+		typeof(T).GetField("speedVolume").SetValue(zone, 0.5f);
 	}
 
 	/// <summary>Scene 3, the witch's house: the slope, the funnel that ends the drive, and the end screen.</summary>

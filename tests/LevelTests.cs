@@ -14,6 +14,9 @@ public class LevelTests : Play
 		Assert.Equal(0, Trigger_povoroti_rulia.peremDvizhenieVpered);
 		Assert.True(On("GUIRu"));
 		Assert.False(On("GUIEn"));
+		// With a save the tutorial's engine start is skipped.
+		Assert.True(Get<CarSound>("volga").enabled && On("guiPedalGaza"));
+		Assert.False(On("scriptStrelkaAkbObuchenie"));
 	}
 
 	[Fact]
