@@ -11,7 +11,5 @@ namespace GoogleMobileAds.Api
 
 	public class AdSize
 	{
-		public int Width, Height;
-		public AdSize(int width, int height) { Width = width; Height = height; }
 	}
 }
