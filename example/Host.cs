@@ -34,12 +34,13 @@ public static class Host
 			case "": return;
 			case "wait": Frames((int)Math.Round(Number(arg) / Time.deltaTime)); return;
 			case "speed":
-				if (Engine.Find("volga") == null) { Console.WriteLine("no car in this scene"); return; }
-				Engine.Find("volga").rigidbody.velocity = new Vector3(0, 0, Number(arg) / 3.6f);
+				GameObject car = Engine.Find("volga");
+				if (car == null) { Console.WriteLine("no car in this scene"); return; }
+				car.rigidbody.velocity = new Vector3(0, 0, Number(arg) / 3.6f);
 				return;
 			case "tilt": Input.acceleration = new Vector3(Number(arg), 0, 0); return;
 			case "prefs":
-				foreach (string p in PlayerPrefs.Lines()) Console.WriteLine(p.Split('\t')[0] + " = " + p.Split('\t')[2]);
+				foreach (string[] p in PlayerPrefs.Lines().Select(l => l.Split('\t'))) Console.WriteLine(p[0] + " = " + p[2]);
 				return;
 			case "key":
 				if (arg != "escape") break;
