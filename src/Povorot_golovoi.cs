@@ -177,8 +177,6 @@ public class Povorot_golovoi : MonoBehaviour
 
 	void LateUpdate()
 	{
-		PovorotH ();
-		PovorotV ();
 		{
 			float peremPovH = PovorotH ();
 			float peremPovV = PovorotV ();

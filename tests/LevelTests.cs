@@ -141,10 +141,12 @@ public class LevelTests : Play
 	{
 		Continue(1);
 		Do("press GuiPravo", "wait 1");
+		Assert.Equal(50, Turn("DriverFrontPos"), 0);
+		Do("wait 1");
 		Assert.Equal(99, Turn("DriverFrontPos"), 0);
-		Do("release GuiPravo", "wait 0.5");
+		Do("release GuiPravo", "wait 1.4");
 		Assert.Equal(99, Turn("DriverFrontPos"), 0);
-		Do("wait 2.5");
+		Do("wait 0.5");
 		Assert.Equal(0, Turn("DriverFrontPos"), 1);
 		Do("press GuiLevo", "wait 1");
 		Assert.Equal(311, Turn("DriverFrontPos"), 0);
