@@ -53,14 +53,13 @@ MobileInput.nazad = 0;
 MobileInput.tormoz = 1;
 offroadVolga.mute = true;
 peremDvigatel = engineVolga.audio.pitch;
-// Only the last read survives, so BodyDrag's pitch is the one stepped and copied to all three
-// sources.
+// Each source's pitch is stepped from its own value; peremDvigatel ends with BodyDrag's.
 peremDvigatel = rumbleVolga.audio.pitch;
 peremDvigatel = BodyDragVolga.audio.pitch;
 // Pitch drops linearly to 0.2; at rate 0.1 per second, from 1.0 it takes eight seconds.
 peremDvigatel = Mathf.MoveTowards(peremDvigatel,0.2f,peremSpeed1*Time.deltaTime);
-engineVolga.audio.pitch = peremDvigatel;
-rumbleVolga.audio.pitch = peremDvigatel;
+engineVolga.audio.pitch = Mathf.MoveTowards(engineVolga.audio.pitch,0.2f,peremSpeed1*Time.deltaTime);
+rumbleVolga.audio.pitch = Mathf.MoveTowards(rumbleVolga.audio.pitch,0.2f,peremSpeed1*Time.deltaTime);
 BodyDragVolga.audio.pitch = peremDvigatel;
 if (engineVolga.audio.pitch < 0.5f)
 	{
