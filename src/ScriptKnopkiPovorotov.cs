@@ -32,6 +32,10 @@ public class ScriptKnopkiPovorotov : MonoBehaviour {
 		if(PlayerPrefs.HasKey("KnopkiStrelkiPovorotov")){
 			knopkiPovorotovVkl = PlayerPrefs.GetInt("KnopkiStrelkiPovorotov");
 		}
+		else
+		{
+			knopkiPovorotovVkl = 0;
+		}
 		
 		if(knopkiPovorotovVkl == 1)
 		{

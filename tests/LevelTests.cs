@@ -124,6 +124,9 @@ public class LevelTests : Play
 		Assert.Equal(0f, ScriptKnopkiPovorotov.peremKnopkiPovorotov);
 		Do("press pedalLevo", "wait 0.98");
 		Assert.Equal(-0.5f, ScriptKnopkiPovorotov.peremKnopkiPovorotov, 3);
+		PlayerPrefs.DeleteAll();
+		Do("wait 0.02");
+		Assert.False(On("pedalPravo") || On("pedalLevo"));
 	}
 
 	[Fact]
