@@ -83,19 +83,16 @@ public class GoogleMobileAdsScriptMenuContinue : MonoBehaviour
 		{
 			if (LoadLevelName == 1) 
 			{
-				interstitial.Show();
 				GUI_Loading1.SetActive(true);
 				Application.LoadLevel(LoadLevelName);
 			}
 			if (LoadLevelName == 2) 
 			{
-				interstitial.Show();
 				GUI_Loading2.SetActive(true);
 				Application.LoadLevel(LoadLevelName);
 			}
 			if (LoadLevelName == 3) 
 			{
-				interstitial.Show();
 				GUI_Loading3.SetActive(true);
 				Application.LoadLevel(LoadLevelName);
 			}
