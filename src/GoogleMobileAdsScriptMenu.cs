@@ -39,6 +39,11 @@ public class GoogleMobileAdsScriptMenu : MonoBehaviour
 			ShowInterstitial();
 		}
 	}
+
+	void OnDestroy()
+	{
+		interstitial.Destroy();
+	}
 	
 	private void RequestInterstitial()
 	{

@@ -26,6 +26,11 @@ public class GoogleMobileAdsScriptMenuContinue : MonoBehaviour
 		}
 	}
 
+	void OnDestroy()
+	{
+		interstitial.Destroy();
+	}
+
 	private void RequestInterstitial()
 	{
 		string adUnitId = "YOUR_INTERSTITIAL_AD_UNIT_ID_CONTINUE";

@@ -23,6 +23,11 @@ public class GoogleMobileAdsScriptMenuPause : MonoBehaviour
 		}
 	}
 
+	void OnDestroy()
+	{
+		interstitial.Destroy();
+	}
+
 	private void RequestInterstitial()
 	{
 		string adUnitId = "YOUR_INTERSTITIAL_AD_UNIT_ID_PAUSE";

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using System.Reflection;
 using GoogleMobileAds.Api;
 using UnityEngine;
 using Xunit;
@@ -21,7 +20,7 @@ public class AdPurchaseTests
 		GoogleMobileAdsScriptMenu menu = new GameObject("ads").AddComponent<GoogleMobileAdsScriptMenu>();
 		menu.SwithLoadLevel = new GameObject("SwithLoadLevel");
 		Engine.Frame();
-		InterstitialAd ad = (InterstitialAd)typeof(GoogleMobileAdsScriptMenu).GetField("interstitial", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(menu);
+		InterstitialAd ad = Play.Ad(menu);
 
 		Assert.True(ad.IsLoaded());
 		Assert.True(ad.FireIsValidPurchase("android.test.purchased"));

@@ -1,3 +1,4 @@
+using GoogleMobileAds.Api;
 using UnityEngine;
 using Xunit;
 
@@ -103,7 +104,9 @@ public class LevelTests : Play
 	{
 		SaveCar();
 		Continue(1);
+		InterstitialAd pauseAd = Ad(Get<GoogleMobileAdsScriptMenuPause>("GoogleMobileAdsScriptMenuPause"));
 		Do("key escape", "tap RestartOff", "wait 0.1");
+		Assert.True(Released(pauseAd));
 		Assert.False(PlayerPrefs.HasKey("volga position x"));
 		Assert.Equal(2, output.ToString().Split("level 1").Length - 1);
 		Assert.Equal(2, output.ToString().Split("HandleInterstitialOpened").Length - 1);

@@ -1,6 +1,7 @@
 // A stand-in for the Google Mobile Ads plug-in's interstitial, which can't be had here: no ad is
-// fetched or drawn. LoadAd loads at once, Show on a loaded ad opens and closes it, and it starts no
-// purchase by itself: only a caller of FireIsValidPurchase or FireOnInAppPurchaseFinished does.
+// fetched or drawn. LoadAd loads at once, Show on a loaded ad opens and closes it, Destroy releases
+// it, and it starts no purchase by itself: only a caller of FireIsValidPurchase or
+// FireOnInAppPurchaseFinished does.
 using System;
 using GoogleMobileAds.Common;
 
@@ -32,6 +33,19 @@ namespace GoogleMobileAds.Api
 			FireAdOpened();
 			FireAdClosing();
 			FireAdClosed();
+		}
+
+		/// <summary>Releases the ad: it is no longer loaded, and its events and purchases reach no one.</summary>
+		public void Destroy()
+		{
+			loaded = false;
+			AdLoaded = null;
+			AdFailedToLoad = null;
+			AdOpened = null;
+			AdClosing = null;
+			AdClosed = null;
+			AdLeftApplication = null;
+			purchaseHandler = null;
 		}
 
 		public void SetInAppPurchaseHandler(IInAppPurchaseHandler handler) { purchaseHandler = handler; }

@@ -18,10 +18,11 @@ namespace UnityEngine
 		static readonly List<GameObject> inside = new List<GameObject>();
 		static readonly Dictionary<(Type, string), MethodInfo> messages = new Dictionary<(Type, string), MethodInfo>();
 
-		/// <summary>Puts scene n in place of the one that is open.</summary>
+		/// <summary>Puts scene n in place of the open one, whose started scripts hear OnDestroy, as in Unity.</summary>
 		public static void Load(int level)
 		{
 			foreach (GameObject o in scene) o.SetActive(false);
+			foreach (MonoBehaviour m in Scripts()) if (m.started) Invoke(m, "OnDestroy");
 			scene = new List<GameObject>();
 			inside.Clear();
 			pendingLevel = -1;
@@ -95,6 +96,11 @@ namespace UnityEngine
 				m.started = true;
 				Call(m, "Start");
 			}
+			Invoke(m, message);
+		}
+
+		static void Invoke(MonoBehaviour m, string message)
+		{
 			MethodInfo method = Method(m.GetType(), message);
 			// As in Unity, an error in one script is logged and the others go on.
 			try { method?.Invoke(m, null); }
