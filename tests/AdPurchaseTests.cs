@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Reflection;
 using GoogleMobileAds.Api;
 using UnityEngine;
 using Xunit;
@@ -20,7 +21,7 @@ public class AdPurchaseTests
 		GoogleMobileAdsScriptMenu menu = new GameObject("ads").AddComponent<GoogleMobileAdsScriptMenu>();
 		menu.SwithLoadLevel = new GameObject("SwithLoadLevel");
 		Engine.Frame();
-		InterstitialAd ad = Play.Ad(menu);
+		InterstitialAd ad = (InterstitialAd)typeof(GoogleMobileAdsScriptMenu).GetField("interstitial", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(menu);
 
 		Assert.True(ad.IsLoaded());
 		Assert.True(ad.FireIsValidPurchase("android.test.purchased"));

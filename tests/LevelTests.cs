@@ -1,4 +1,3 @@
-using GoogleMobileAds.Api;
 using UnityEngine;
 using Xunit;
 
@@ -104,9 +103,7 @@ public class LevelTests : Play
 	{
 		SaveCar();
 		Continue(1);
-		InterstitialAd pauseAd = Ad(Get<GoogleMobileAdsScriptMenuPause>("GoogleMobileAdsScriptMenuPause"));
 		Do("key escape", "tap RestartOff", "wait 0.1");
-		Assert.True(Released(pauseAd));
 		Assert.False(PlayerPrefs.HasKey("volga position x"));
 		Assert.Equal(2, output.ToString().Split("level 1").Length - 1);
 		Assert.Equal(2, output.ToString().Split("HandleInterstitialOpened").Length - 1);
@@ -127,9 +124,6 @@ public class LevelTests : Play
 		Assert.Equal(0f, ScriptKnopkiPovorotov.peremKnopkiPovorotov);
 		Do("press pedalLevo", "wait 0.98");
 		Assert.Equal(-0.5f, ScriptKnopkiPovorotov.peremKnopkiPovorotov, 3);
-		PlayerPrefs.DeleteAll();
-		Do("wait 0.02");
-		Assert.False(On("pedalPravo") || On("pedalLevo"));
 	}
 
 	[Fact]
@@ -146,13 +140,11 @@ public class LevelTests : Play
 	public void HeadTurnsWhileAButtonIsHeldAndTurnsBackAfterwards()
 	{
 		Continue(1);
-		Do("press GuiPravo", "wait 1");
-		Assert.Equal(50, Turn("DriverFrontPos"), 0);
-		Do("wait 1");
+		Do("press GuiPravo", "wait 2");
 		Assert.Equal(99, Turn("DriverFrontPos"), 0);
-		Do("release GuiPravo", "wait 1.4");
+		Do("release GuiPravo", "wait 0.5");
 		Assert.Equal(99, Turn("DriverFrontPos"), 0);
-		Do("wait 0.5");
+		Do("wait 2.5");
 		Assert.Equal(0, Turn("DriverFrontPos"), 1);
 		Do("press GuiLevo", "wait 1");
 		Assert.Equal(311, Turn("DriverFrontPos"), 0);

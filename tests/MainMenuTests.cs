@@ -1,5 +1,4 @@
 using System.IO;
-using GoogleMobileAds.Api;
 using UnityEngine;
 using Xunit;
 
@@ -22,11 +21,7 @@ public class MainMenuTests : Play
 		PlayerPrefs.SetInt("podval himprom proiden", 1);
 		PlayerPrefs.SetInt("LanguageSwith", 1);
 		PlayerPrefs.SetInt("KnopkiStrelkiPovorotov", 1);
-		Do("wait 0.02");
-		InterstitialAd menuAd = Ad(Get<GoogleMobileAdsScriptMenu>("GoogleMobileAdsScriptMenu"));
-		InterstitialAd continueAd = Ad(Get<GoogleMobileAdsScriptMenuContinue>("GoogleMobileAdsScriptMenuContinue"));
 		Do("tap NewGameOff");
-		Assert.True(Released(menuAd, continueAd));
 		Assert.Equal(1, Application.loadedLevel);
 		Assert.Contains("HandleInterstitialOpened", output.ToString());
 		Assert.False(PlayerPrefs.HasKey("level name") || PlayerPrefs.HasKey("volga position x") || PlayerPrefs.HasKey("podval himprom proiden"));

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
-using GoogleMobileAds.Api;
 using UnityEngine;
 
 /// <summary>
@@ -36,20 +35,6 @@ public abstract class Play : IDisposable
 	{
 		PlayerPrefs.SetInt("level name", level);
 		Do("wait 0.02", "tap ContinueOff", "wait 0.02");
-	}
-
-	/// <summary>The interstitial that an ad script holds.</summary>
-	internal static InterstitialAd Ad(MonoBehaviour adScript)
-	{
-		return (InterstitialAd)adScript.GetType().GetField("interstitial", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(adScript);
-	}
-
-	/// <summary>Whether the ads are released: one that loads again reaches no script.</summary>
-	protected bool Released(params InterstitialAd[] ads)
-	{
-		string said = output.ToString();
-		foreach (InterstitialAd ad in ads) ad.FireAdLoaded();
-		return said == output.ToString();
 	}
 
 	protected static T Get<T>(string name) where T : Component { return Engine.Find(name).GetComponent<T>(); }

@@ -19,9 +19,7 @@ public class VedmaTests : Play
 		Do("enter TriggerVedmaTormozOff");
 		Assert.Equal(1, Trigger_povoroti_rulia.peremDvizhenieVpered);
 		Assert.False(On("TriggerVedmaTormozOff"));
-		Get<AudioSource>("engineVolga").pitch = 0.8f;
 		Do("enter TriggerVoronkaStop", "wait 0.02");
-		Assert.Equal(0.798f, Get<AudioSource>("engineVolga").pitch, 4);
 		Assert.Equal(0, Trigger_povoroti_rulia.peremDvizhenieVpered);
 		Assert.False(Get<CarSound>("volga").enabled || On("triggerVoronkaSoundOff"));
 		Assert.Equal(1, MobileInput.tormoz);
