@@ -15,7 +15,7 @@ public class Preload : MonoBehaviour
 
 	IEnumerator Wait(float seconds) 
 	{
-		yield return new WaitForSeconds(7.0f);
+		yield return new WaitForSeconds(seconds);
 		GUI_preload.SetActive(false);
 	}
 }

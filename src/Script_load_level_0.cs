@@ -8,13 +8,10 @@ public class Script_load_level_0 : MonoBehaviour {
 		StartCoroutine (Wait(5));
 	}
 	
-	 /// <summary>
-	 /// The seconds argument is ignored; the wait is always 5 s.
-	 /// </summary>
 	 IEnumerator Wait (float seconds)		 
 	{	
 	 	 
-		yield return new WaitForSeconds(5);	
+		yield return new WaitForSeconds(seconds);	
   	 	Application.LoadLevel(0);
 	}
 

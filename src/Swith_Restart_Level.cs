@@ -15,12 +15,9 @@ public class Swith_Restart_Level : MonoBehaviour {
 		
 		}
 	
-	 /// <summary>
-	 /// The seconds argument is ignored; the wait is always 5.
-	 /// </summary>
 	 IEnumerator Wait (float seconds)		 
 	{	
-		yield return new WaitForSeconds(5);
+		yield return new WaitForSeconds(seconds);
 		RestartLevelSwith1.SetActive(true);
 	}
 }
