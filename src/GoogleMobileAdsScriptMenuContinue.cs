@@ -56,7 +56,7 @@ public class GoogleMobileAdsScriptMenuContinue : MonoBehaviour
 	private AdRequest createAdRequest()
 	{
 		return new AdRequest.Builder()
-			.AddTestDevice("SIMULATOR")
+			.AddTestDevice(AdRequest.TestDeviceSimulator)
 				.AddTestDevice("YOUR_TEST_DEVICE_ID")
 				.Build();
 	}

@@ -53,7 +53,7 @@ public class GoogleMobileAdsScriptMenuPause : MonoBehaviour
 	private AdRequest createAdRequest()
 	{
 		return new AdRequest.Builder()
-			.AddTestDevice("SIMULATOR")
+			.AddTestDevice(AdRequest.TestDeviceSimulator)
 				.AddTestDevice("YOUR_TEST_DEVICE_ID")
 				.Build();
 	}
