@@ -22,8 +22,7 @@ public class Speed_Kill_Player : MonoBehaviour {
 	void Update () {
 		peremSpeed = CurrentSpeed;
 		   
-		// The cast truncates, so 79.9 km/h stays below the 80 limit.
-		if ((int)CurrentSpeed < speedAvaria)
+		if (CurrentSpeed < speedAvaria)
 		{
 		Collider_Trigger_Car.SetActive(false);
 		}
