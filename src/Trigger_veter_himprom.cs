@@ -44,7 +44,6 @@ if (peremSwithOn == 1)
 veterPilCylinder.SetActive(true);
 scriptVeterPil.SetActive(true);
 audioVeterHimprom.mute = false;
-peremAudioVeterHimprom = audioVeterHimprom.volume;
 peremVeterPil = veterPil.color;
 // Volume rises linearly to 1, e.g. speedVolume 0.5 takes two seconds from silence.
 peremAudioVeterHimprom = Mathf.MoveTowards(audioVeterHimprom.volume,1,speedVolume*Time.deltaTime);

@@ -44,7 +44,6 @@ if (peremSwithOn == 1)
 veterPilCylinder.SetActive(true);
 scriptVeterPil.SetActive(true);
 audioVeterHimprom.mute = false;
-peremAudioVeterHimprom = audioVeterHimprom.volume;
 peremVeterPil = veterPil.color;
 // Volume rises linearly but stops at 0.4, quieter than the full-strength zone.
 peremAudioVeterHimprom = Mathf.MoveTowards(audioVeterHimprom.volume,0.4f,speedVolume*Time.deltaTime);

@@ -40,7 +40,6 @@ void FixedUpdate()
 {
 if (peremSwithOn == 1)
 {	
-peremAudioVeterHimprom = audioVeterHimprom.volume;
 peremVeterPil = veterPil.color;
 // MoveTowards lands exactly on 0, which the equality check below relies on.
 peremAudioVeterHimprom = Mathf.MoveTowards(audioVeterHimprom.volume,0,speedVolume*Time.deltaTime);

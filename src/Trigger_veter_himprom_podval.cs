@@ -35,7 +35,6 @@ void FixedUpdate()
 {
 if (peremSwithOn == 1)
 {	
-peremAudioVeterHimprom = audioVeterHimprom.volume;
 peremVeterPil = veterPil.color;
 // The fade keeps running after entry because OnTriggerEnter sets the flag and only reaching
 // silence clears it.

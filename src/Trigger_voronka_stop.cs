@@ -52,9 +52,7 @@ MobileInput.vpered = 0;
 MobileInput.nazad = 0;
 MobileInput.tormoz = 1;
 offroadVolga.mute = true;
-peremDvigatel = engineVolga.audio.pitch;
-// Each source's pitch is stepped from its own value; peremDvigatel ends with BodyDrag's.
-peremDvigatel = rumbleVolga.audio.pitch;
+// Each source's pitch is stepped from its own value.
 peremDvigatel = BodyDragVolga.audio.pitch;
 // Pitch drops linearly to 0.2; at rate 0.1 per second, from 1.0 it takes eight seconds.
 peremDvigatel = Mathf.MoveTowards(peremDvigatel,0.2f,peremSpeed1*Time.deltaTime);
@@ -88,7 +86,6 @@ if (peremDver == -70)
 	{
 	guiTheend_RU.SetActive(true);
 	guiTheend_EN.SetActive(true);
-	alpha = guiTheendTexture_RU.color.a;
 	alpha = guiTheendTexture_EN.color.a;
 	// The EN texture's alpha drives both, easing toward 0.5 so both screens fade in together.
 	alpha = Mathf.Lerp(alpha, 0.5f, 1*Time.deltaTime);
