@@ -17,9 +17,9 @@ public class JDisplayRPM : MonoBehaviour
 
 	void Update ()
 	{
-		float enginePRM = carPRM.engineRPM;
+		float engineRPM = carPRM.engineRPM;
 
-		reading = 0.8f * reading + 0.2f * (enginePRM * factor);
+		reading = 0.8f * reading + 0.2f * (engineRPM * factor);
 		transform.localRotation = Quaternion.Euler (0, reading, 0);
 
 		if (MyengineIdleRPM == 1) 

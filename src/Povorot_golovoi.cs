@@ -13,7 +13,7 @@ public class Povorot_golovoi : MonoBehaviour
 	float peremV;
 	float peremSpeed = 300.0f;
 	float peremSpeed1 = 20.0f;
-	float i;
+	float angleH;
 
 	float repeat_time = 1.5f;
 	float curr_time;
@@ -68,10 +68,10 @@ public class Povorot_golovoi : MonoBehaviour
 		if (peremPovorotGoloviH < 0.0f) 
 		{
 			curr_time = repeat_time*2;
-			peremH = (i--);
-			if (i == -50.0f)
+			peremH = (angleH--);
+			if (angleH == -50.0f)
 			{
-				i = -49.0f;
+				angleH = -49.0f;
 			}
 			else 
 			{
@@ -83,10 +83,10 @@ public class Povorot_golovoi : MonoBehaviour
 		if (peremPovorotGoloviH > 0.0f) 
 		{
 			curr_time = repeat_time*2;
-			peremH = (i++);
-			if (i == 100.0f)
+			peremH = (angleH++);
+			if (angleH == 100.0f)
 			{
-				i = 99.0f;
+				angleH = 99.0f;
 			}
 			else 
 			{
@@ -99,7 +99,7 @@ public class Povorot_golovoi : MonoBehaviour
 			curr_time -= Time.deltaTime;  
 			if (curr_time <= 0) 
 			{
-				i = 0.0f;
+				angleH = 0.0f;
 				peremH = Mathf.MoveTowards (peremH, 0.0f, peremSpeed * Time.deltaTime);
 				return peremH;
 			}

@@ -40,12 +40,12 @@ public class StrelkaAKB : MonoBehaviour {
 	
 	 if(perem == 0)
 	  {
-	   float randomColor = Random.value;
-	   if (randomColor <= 0.2)
+	   float randomValue = Random.value;
+	   if (randomValue <= 0.2)
 	   {
-		   // randomColor is at most 0.2, and ×500 gives at most 100 degrees; about 30% of the
+		   // randomValue is at most 0.2, and ×500 gives at most 100 degrees; about 30% of the
 		   // jumps land in the start window.
-		   posY = randomColor * factor;
+		   posY = randomValue * factor;
 		   
 	       peremTransform = Quaternion.Euler(0,posY,0);
            // The car needle is drawn 26 degrees behind the display needle.
