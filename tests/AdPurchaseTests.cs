@@ -13,7 +13,7 @@ public class AdPurchaseTests
 		public string ProductId { get { return "android.test.purchased"; } }
 	}
 
-	// M7: the interstitial that the menu's ad script makes hands purchases to GoogleMobileAdsDemoHandler.
+	// The interstitial that the menu's ad script makes hands purchases to GoogleMobileAdsDemoHandler.
 	[Fact]
 	public void PurchaseInTheMenuAdIsValidOnlyForTheTestSkuAndIsFinished()
 	{
