@@ -5,12 +5,12 @@ using UnityEngine;
 /// </summary>
 public class Script_start_level1 : MonoBehaviour {
 	
-	private Color32 strelkaOff = new Color32 (75, 75, 75, 255);
+	private Color32 strelkaOn = new Color32 (75, 75, 75, 255);
 	public Material strelkiSpidometra;
 	
 	void Start () { 
 	
-		strelkiSpidometra.color = strelkaOff;
+		strelkiSpidometra.color = strelkaOn;
 		Trigger_povoroti_rulia.peremDvizhenieVpered=0;
 	
 	}

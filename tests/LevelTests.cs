@@ -5,7 +5,7 @@ using Xunit;
 public class LevelTests : Play
 {
 	[Fact]
-	public void Level1StartsWithTheDimNeedleAndNoForwardFlagInTheSavedLanguage()
+	public void Level1StartsWithTheLitNeedleAndNoForwardFlagInTheSavedLanguage()
 	{
 		PlayerPrefs.SetInt("LanguageSwith", 1);
 		Trigger_povoroti_rulia.peremDvizhenieVpered = 1;
